@@ -321,4 +321,54 @@ namespace UniversalApp1.UniversalApp1_XamlTypeInfo
         private Type _underlyingType;
         private string _fullName;
     }
+
+    // Represents a user type known to the provider: it creates its instances through its activator.
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks", "14.0.0.0")]
+    [System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    class XamlUserType : XamlSystemBaseType
+    {
+        public XamlUserType(XamlTypeInfoProvider provider, string fullName, Type fullType, IXamlType baseType)
+            : base(fullName, fullType)
+        {
+            _baseType = baseType;
+        }
+
+        public Func<Object> Activator { get; set; }
+
+        public void SetIsLocalType()
+        {
+            _isLocalType = true;
+        }
+
+        public override IXamlType BaseType
+        {
+            get
+            {
+                return _baseType;
+            }
+        }
+
+        public override Boolean IsLocalType
+        {
+            get
+            {
+                return _isLocalType;
+            }
+        }
+
+        public override Object ActivateInstance()
+        {
+            return Activator();
+        }
+
+        private IXamlType _baseType;
+        private bool _isLocalType;
+    }
+
+    // Represents a member known to the provider; the app's types declare none.
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.Windows.UI.Xaml.Build.Tasks", "14.0.0.0")]
+    [System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    class XamlMember : IXamlMember
+    {
+    }
 }
