@@ -62,8 +62,6 @@ namespace Windows.UI.Xaml
 
     public sealed class UnhandledExceptionEventArgs
     {
-        public UnhandledExceptionEventArgs(Exception exception) { Exception = exception; }
-        public Exception Exception { get; }
         public bool Handled { get; set; }
     }
 
@@ -100,9 +98,9 @@ namespace Windows.UI.Xaml
             {
                 app.OnLaunched(new LaunchActivatedEventArgs(string.Join(" ", Environment.GetCommandLineArgs().Skip(1))));
             }
-            catch (Exception exception)
+            catch (Exception)
             {
-                var args = new UnhandledExceptionEventArgs(exception);
+                var args = new UnhandledExceptionEventArgs();
                 app.UnhandledException?.Invoke(app, args);
                 if (!args.Handled)
                     throw;
