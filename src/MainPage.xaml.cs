@@ -146,8 +146,7 @@ namespace UniversalApp1
         [GeneratedCode("Microsoft.Windows.UI.Xaml.Build.Tasks", "14.0.0.0"), DebuggerNonUserCode()]
         public IComponentConnector GetBindingConnector(int connectionId, object target)
         {
-            IComponentConnector component = null;
-            return component;
+            return null;
         }
     }
 }

@@ -153,8 +153,7 @@ namespace UniversalApp1.UniversalApp1_XamlTypeInfo
 
         private XamlMember CreateXamlMember(string longMemberName)
         {
-            XamlMember xMember = null;
-            return xMember;
+            return null;
         }
 
         private Dictionary<string, IXamlType> _xamlTypeCacheByName;
