@@ -98,7 +98,7 @@ namespace UniversalApp1
             if (_contentLoaded)
                 return;
             _contentLoaded = true;
-            DebugSettings.BindingFailed += (Sender, bindingFailedArgs) =>
+            DebugSettings.BindingFailed += (sender, bindingFailedArgs) =>
             {
                 Debug.WriteLine(bindingFailedArgs.Message);
             };

@@ -326,8 +326,8 @@ namespace UniversalApp1.UniversalApp1_XamlTypeInfo
     [System.Diagnostics.DebuggerNonUserCodeAttribute()]
     class XamlUserType : XamlSystemBaseType
     {
-        public XamlUserType(XamlTypeInfoProvider provider, string fullName, Type fullType, IXamlType baseType)
-            : base(fullName, fullType)
+        public XamlUserType(XamlTypeInfoProvider provider, string fullName, Type underlyingType, IXamlType baseType)
+            : base(fullName, underlyingType)
         {
             _baseType = baseType;
         }
